@@ -1,0 +1,1 @@
+<%@ Application Inherits="GridPureAlphabeticalOrder.MvcApplication" Language="C#" %>
