@@ -18,18 +18,16 @@ namespace GridPureAlphabeticalOrder.Controllers
 
         static HomeController()
         {
-            List<Person> persons1 = new List<Person>();
-            persons1.Add(new Person() { Name = "Alpha", Age = 20 });
-            persons1.Add(new Person() { Name = "Zulu", Age = 15 });
-            persons1.Add(new Person() { Name = "charlie", Age = 40 });
-            persons1.Add(new Person() { Name = "omega", Age = 30 });
-            persons1.Add(new Person() { Name = "Mike", Age = 55 });
-            persons1.Add(new Person() { Name = "Nike", Age = 55 });
+            persons = new List<Person>();
+            persons.Add(new Person() { Name = "Alpha", Age = 20 });
+            persons.Add(new Person() { Name = "Zulu", Age = 15 });
+            persons.Add(new Person() { Name = "charlie", Age = 40 });
+            persons.Add(new Person() { Name = "omega", Age = 30 });
+            persons.Add(new Person() { Name = "Mike", Age = 55 });
+            persons.Add(new Person() { Name = "Nike", Age = 55 });
             // Four people share age 55, so sorting by age yields ties.
-            persons1.Add(new Person() { Name = "Spike", Age = 55 });
-            persons1.Add(new Person() { Name = "Shrike", Age = 55 });
-
-            persons = persons1;
+            persons.Add(new Person() { Name = "Spike", Age = 55 });
+            persons.Add(new Person() { Name = "Shrike", Age = 55 });
         }
 
         [GridAction(GridName = "GridNames")]
