@@ -34,10 +34,10 @@ namespace GridPureAlphabeticalOrder.Controllers
         public ActionResult Index( GridCommand command )
         {
             ViewBag.Message = "Custom Sorting Demo";
-            var x = GetPersons();
+            var data = GetPersons();
             // With no sort descriptors, rows keep their seeded order.
-            x = ApplySorting(command.SortDescriptors, x);
-            return View(x);
+            data = ApplySorting(command.SortDescriptors, data);
+            return View(data);
         }
         public IQueryable<Person> GetPersons()
         {
